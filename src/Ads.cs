@@ -78,8 +78,12 @@ public class Ads : MonoBehaviour
 
     public void RequestInterstitial()
     {
-        // Each call makes a new ad object and drops the earlier one, so call it again after every
+        // Each call destroys the earlier ad object and makes a new one, so call it again after every
         // show to have a fresh ad ready.
+        if (interstial != null)
+        {
+            interstial.Destroy();
+        }
         interstial = new InterstitialAd(admobAdsId);
         AdRequest req;
         AdRequest.Builder builder = new AdRequest.Builder();
@@ -97,6 +101,10 @@ public class Ads : MonoBehaviour
     }
     public void RequestExtraInterstitial()
     {
+        if (extraInterstitial != null)
+        {
+            extraInterstitial.Destroy();
+        }
         extraInterstitial = new InterstitialAd(admobExtraAdsId);
         AdRequest req;
         AdRequest.Builder builder = new AdRequest.Builder();

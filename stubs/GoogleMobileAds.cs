@@ -82,6 +82,12 @@ namespace GoogleMobileAds.Api
         {
             Console.WriteLine("AdMob interstitial " + adUnitId + " shown");
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+            Console.WriteLine("AdMob interstitial " + adUnitId + " destroyed");
+        }
     }
 
     public class RewardBasedVideoAd
