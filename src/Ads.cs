@@ -85,9 +85,7 @@ public class Ads : MonoBehaviour
             interstial.Destroy();
         }
         interstial = new InterstitialAd(admobAdsId);
-        AdRequest req;
-        AdRequest.Builder builder = new AdRequest.Builder();
-        req = builder.Build();
+        AdRequest req = new AdRequest.Builder().Build();
         interstial.LoadAd(req);
     }
     public void ShowInterstitial()
@@ -106,9 +104,7 @@ public class Ads : MonoBehaviour
             extraInterstitial.Destroy();
         }
         extraInterstitial = new InterstitialAd(admobExtraAdsId);
-        AdRequest req;
-        AdRequest.Builder builder = new AdRequest.Builder();
-        req = builder.Build();
+        AdRequest req = new AdRequest.Builder().Build();
 
         extraInterstitial.LoadAd(req);
     }
