@@ -17,7 +17,7 @@ public class Ads : MonoBehaviour
     private string iosAdmobExtraId = string.Empty;
     private string androidBannerAds = "YOUR_ADMOB_BANNER_AD_UNIT_ID";
     private string iosBannerAds = string.Empty;
-    private InterstitialAd interstial;
+    private InterstitialAd interstitial;
     private InterstitialAd extraInterstitial;
     private BannerView bannerView;
     public static Ads instance;
@@ -80,21 +80,21 @@ public class Ads : MonoBehaviour
     {
         // Each call destroys the earlier ad object and makes a new one, so call it again after every
         // show to have a fresh ad ready.
-        if (interstial != null)
+        if (interstitial != null)
         {
-            interstial.Destroy();
+            interstitial.Destroy();
         }
-        interstial = new InterstitialAd(admobAdsId);
+        interstitial = new InterstitialAd(admobAdsId);
         AdRequest req = new AdRequest.Builder().Build();
-        interstial.LoadAd(req);
+        interstitial.LoadAd(req);
     }
     public void ShowInterstitial()
     {
         // Does nothing while the ad is still loading or failed to load; throws if
         // RequestInterstitial was never called.
-        if (interstial.IsLoaded())
+        if (interstitial.IsLoaded())
         {
-            interstial.Show();
+            interstitial.Show();
         }
     }
     public void RequestExtraInterstitial()
